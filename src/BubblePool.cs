@@ -22,7 +22,7 @@ public class BubblePool : MonoBehaviour
         for (int i = 0; i < columnPoolSize; i++)
         {
             // All bubbles are created up front and parked off-screen until first reused.
-            columns[i] = (GameObject)Instantiate(bubblePrefab, objectPoolPosition, Quaternion.identity);
+            columns[i] = Instantiate(bubblePrefab, objectPoolPosition, Quaternion.identity);
         }
     }
 
